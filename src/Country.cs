@@ -125,23 +125,23 @@ namespace OlympicGames.DAL
 		/// Exposed read-only; callers change membership through the returned list, not by assigning
 		/// a new one.
 		/// </summary>
-		public virtual IList<OlympicGames.DAL.Result> Results
+		public virtual IList<global::OlympicGames.DAL.Result> Results
 		{
 			get { return OpenAccessEnhancedGet_results(this); }
 		}
 
-		public virtual IList<OlympicGames.DAL.Game> Games
+		public virtual IList<global::OlympicGames.DAL.Game> Games
 		{
 			get { return OpenAccessEnhancedGet_games(this); }
 		}
 
-		public virtual IList<OlympicGames.DAL.Athlete> Athletes
+		public virtual IList<global::OlympicGames.DAL.Athlete> Athletes
 		{
 			get { return OpenAccessEnhancedGet_athletes(this); }
 		}
 
 	   [EditorBrowsable(EditorBrowsableState.Never)]
-		public static string OpenAccessEnhancedGet_abbr(OlympicGames.DAL.Country owner)
+		public static string OpenAccessEnhancedGet_abbr(global::OlympicGames.DAL.Country owner)
 		{
 		  // Name and Abbr only consult the state manager when the flags are positive. Flags of
 		  // zero or below return the cached field without a lazy load. Their setters use != 0, so
@@ -165,7 +165,7 @@ namespace OlympicGames.DAL
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_abbr(
-			 OlympicGames.DAL.Country owner,
+			 global::OlympicGames.DAL.Country owner,
 			 string value)
 		{
 			if (owner.OpenAccessEnhancedFlags != 0)
@@ -187,7 +187,7 @@ namespace OlympicGames.DAL
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public static IList<OlympicGames.DAL.Athlete> OpenAccessEnhancedGet_athletes(OlympicGames.DAL.Country owner)
+		public static IList<global::OlympicGames.DAL.Athlete> OpenAccessEnhancedGet_athletes(global::OlympicGames.DAL.Country owner)
 		{
 		  // Collection getters ignore the flags and check the loaded state whenever a state
 		  // manager is attached.
@@ -196,7 +196,7 @@ namespace OlympicGames.DAL
 		  {
 			int slot = 1 + Country.OpenAccessEnhancedInheritedFieldCount;
 			if (!stateManager.IsLoaded(owner, slot))
-			  return (IList<OlympicGames.DAL.Athlete>)stateManager.GetObjectField(owner, slot, owner._athletes);
+			  return (IList<global::OlympicGames.DAL.Athlete>)stateManager.GetObjectField(owner, slot, owner._athletes);
 		  }
 		  
 		  return owner._athletes;
@@ -204,8 +204,8 @@ namespace OlympicGames.DAL
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_athletes(
-			  OlympicGames.DAL.Country owner,
-			 IList<OlympicGames.DAL.Athlete> value)
+			  global::OlympicGames.DAL.Country owner,
+			 IList<global::OlympicGames.DAL.Athlete> value)
 		{
 			Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
@@ -219,14 +219,14 @@ namespace OlympicGames.DAL
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public static IList<OlympicGames.DAL.Game> OpenAccessEnhancedGet_games(OlympicGames.DAL.Country owner)
+		public static IList<global::OlympicGames.DAL.Game> OpenAccessEnhancedGet_games(global::OlympicGames.DAL.Country owner)
 		{
 		  Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
 		  if (stateManager != null)
 		  {
 			int slot = 2 + Country.OpenAccessEnhancedInheritedFieldCount;
 			if (!stateManager.IsLoaded(owner, slot))
-			  return (IList<OlympicGames.DAL.Game>)stateManager.GetObjectField(owner, slot, owner._games);
+			  return (IList<global::OlympicGames.DAL.Game>)stateManager.GetObjectField(owner, slot, owner._games);
 		  }
 		  
 		  return owner._games;
@@ -234,8 +234,8 @@ namespace OlympicGames.DAL
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_games(
-			  OlympicGames.DAL.Country owner,
-			 IList<OlympicGames.DAL.Game> value)
+			  global::OlympicGames.DAL.Country owner,
+			 IList<global::OlympicGames.DAL.Game> value)
 		{
 			Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
@@ -253,11 +253,11 @@ namespace OlympicGames.DAL
 		/// the object id when the instance is created.
 		/// </summary>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public static int OpenAccessEnhancedGet_id(OlympicGames.DAL.Country owner) => owner._id;
+		public static int OpenAccessEnhancedGet_id(global::OlympicGames.DAL.Country owner) => owner._id;
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_id(
-			 OlympicGames.DAL.Country owner,
+			 global::OlympicGames.DAL.Country owner,
 			 int value)
 		{
 			Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
@@ -273,7 +273,7 @@ namespace OlympicGames.DAL
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public static string OpenAccessEnhancedGet_name(OlympicGames.DAL.Country owner)
+		public static string OpenAccessEnhancedGet_name(global::OlympicGames.DAL.Country owner)
 		{
 		  if (owner.OpenAccessEnhancedFlags > 0)
 		  {
@@ -291,7 +291,7 @@ namespace OlympicGames.DAL
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_name(
-			 OlympicGames.DAL.Country owner,
+			 global::OlympicGames.DAL.Country owner,
 			 string value)
 		{
 			if (owner.OpenAccessEnhancedFlags != 0)
@@ -309,14 +309,14 @@ namespace OlympicGames.DAL
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public static IList<OlympicGames.DAL.Result> OpenAccessEnhancedGet_results(OlympicGames.DAL.Country owner)
+		public static IList<global::OlympicGames.DAL.Result> OpenAccessEnhancedGet_results(global::OlympicGames.DAL.Country owner)
 		{
 		  Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
 		  if (stateManager != null)
 		  {
 			int slot = 5 + Country.OpenAccessEnhancedInheritedFieldCount;
 			if (!stateManager.IsLoaded(owner, slot))
-			  return (IList<OlympicGames.DAL.Result>)stateManager.GetObjectField(owner, slot, owner._results);
+			  return (IList<global::OlympicGames.DAL.Result>)stateManager.GetObjectField(owner, slot, owner._results);
 		  }
 		  
 		  return owner._results;
@@ -324,8 +324,8 @@ namespace OlympicGames.DAL
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public static void OpenAccessEnhancedSet_results(
-			  OlympicGames.DAL.Country owner,
-			 IList<OlympicGames.DAL.Result> value)
+			  global::OlympicGames.DAL.Country owner,
+			 IList<global::OlympicGames.DAL.Result> value)
 		{
 			Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager = owner.OpenAccessEnhancedStateManager;
 			if (stateManager != null)
@@ -347,11 +347,11 @@ namespace OlympicGames.DAL
 	   /// Results, Games or Athletes. Once managed, these fields may be replaced through
 	   /// OpenAccessEnhancedReplaceField.
 	   /// </summary>
-	   private IList<OlympicGames.DAL.Result> _results = new global::System.Collections.Generic.List<OlympicGames.DAL.Result>();
+	   private IList<global::OlympicGames.DAL.Result> _results = new global::System.Collections.Generic.List<global::OlympicGames.DAL.Result>();
 
-	   private IList<OlympicGames.DAL.Game> _games = new global::System.Collections.Generic.List<OlympicGames.DAL.Game>();
+	   private IList<global::OlympicGames.DAL.Game> _games = new global::System.Collections.Generic.List<global::OlympicGames.DAL.Game>();
 
-	   private IList<OlympicGames.DAL.Athlete> _athletes = new global::System.Collections.Generic.List<OlympicGames.DAL.Athlete>();
+	   private IList<global::OlympicGames.DAL.Athlete> _athletes = new global::System.Collections.Generic.List<global::OlympicGames.DAL.Athlete>();
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		 public virtual void OpenAccessEnhancedReplaceStateManager(
@@ -378,11 +378,11 @@ namespace OlympicGames.DAL
 				return;
 
 			  case 1:
-				 this._athletes = (IList<OlympicGames.DAL.Athlete>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
+				 this._athletes = (IList<global::OlympicGames.DAL.Athlete>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
 				return;
 
 			  case 2:
-				 this._games = (IList<OlympicGames.DAL.Game>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
+				 this._games = (IList<global::OlympicGames.DAL.Game>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
 				return;
 
 			  case 3:
@@ -394,7 +394,7 @@ namespace OlympicGames.DAL
 				return;
 
 			  case 5:
-				 this._results = (IList<OlympicGames.DAL.Result>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
+				 this._results = (IList<global::OlympicGames.DAL.Result>)this.OpenAccessEnhancedStateManager.ReplacingObjectField(this, fieldNumber);
 				return;
 
 			default:
@@ -481,7 +481,7 @@ namespace OlympicGames.DAL
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		private static global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable OpenAccessEnhancedCreateInstance()
 		{
-			return new OlympicGames.DAL.Country();
+			return new global::OlympicGames.DAL.Country();
 		}
 		
 		[EditorBrowsable(EditorBrowsableState.Never)]
@@ -508,7 +508,7 @@ namespace OlympicGames.DAL
 			Type type2 = typeof(global::Telerik.OpenAccess.RT.OID.IntIdentity);
 			// Registers Country with an IntIdentity key, no superclass type and a factory for
 			// creating empty instances.
-			global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(OlympicGames.DAL.Country), type2, fields, type1, new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.CreateInstance(OpenAccessEnhancedCreateInstance));
+			global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterType(typeof(global::OlympicGames.DAL.Country), type2, fields, type1, new global::Telerik.OpenAccess.RT.PersistentClassesRegistry.CreateInstance(OpenAccessEnhancedCreateInstance));
 			// Registers every persistent type of this model together, so a reference to Game,
 			// Athlete or Result can be resolved once Country is initialized.
 			global::Telerik.OpenAccess.RT.PersistentClassesRegistry.RegisterAssembly(new Type[] { typeof(global::OlympicGames.DAL.Country), typeof(global::OlympicGames.DAL.Game), typeof(global::OlympicGames.DAL.Sport), typeof(global::OlympicGames.DAL.Result), typeof(global::OlympicGames.DAL.Medal), typeof(global::OlympicGames.DAL.Athlete), });
@@ -535,10 +535,10 @@ namespace OlympicGames.DAL
 		}
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public virtual Telerik.OpenAccess.IObjectId OpenAccessEnhancedNewObjectIdInstance() => new Telerik.OpenAccess.RT.OID.IntIdentity(typeof(OlympicGames.DAL.Country),_id);
+		public virtual Telerik.OpenAccess.IObjectId OpenAccessEnhancedNewObjectIdInstance() => new Telerik.OpenAccess.RT.OID.IntIdentity(typeof(global::OlympicGames.DAL.Country),_id);
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public virtual Telerik.OpenAccess.IObjectId OpenAccessEnhancedNewObjectIdInstance(string idString) => new Telerik.OpenAccess.RT.OID.IntIdentity(typeof(OlympicGames.DAL.Country),idString);
+		public virtual Telerik.OpenAccess.IObjectId OpenAccessEnhancedNewObjectIdInstance(string idString) => new Telerik.OpenAccess.RT.OID.IntIdentity(typeof(global::OlympicGames.DAL.Country),idString);
 
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable OpenAccessEnhancedNewInstance(Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager, Telerik.OpenAccess.IObjectId id)
@@ -546,7 +546,7 @@ namespace OlympicGames.DAL
 			// Order matters: the state manager is attached first, because ReplaceFlags does
 			// nothing without one. Then the key is copied in, so Id is valid before the instance
 			// is returned.
-			OlympicGames.DAL.Country result= new OlympicGames.DAL.Country();
+			global::OlympicGames.DAL.Country result= new global::OlympicGames.DAL.Country();
 			result.OpenAccessEnhancedReplaceStateManager(stateManager);
 			result.OpenAccessEnhancedReplaceFlags();
 			result.OpenAccessEnhancedCopyKeyFieldsFromObjectId(id);
@@ -556,7 +556,7 @@ namespace OlympicGames.DAL
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual global::Telerik.OpenAccess.SPI.dataobjects.PersistenceCapable OpenAccessEnhancedNewInstance(global::Telerik.OpenAccess.SPI.dataobjects.StateManager stateManager)
 		{
-			OlympicGames.DAL.Country result= new OlympicGames.DAL.Country();
+			global::OlympicGames.DAL.Country result= new global::OlympicGames.DAL.Country();
 			result.OpenAccessEnhancedReplaceStateManager(stateManager);
 			result.OpenAccessEnhancedReplaceFlags();
 			return result;

@@ -299,9 +299,9 @@ namespace OlympicGames.DAL
                     dict.Add(result.Athlete, am);
                     list.Add(am);
                 }
-                // Every result row counts, including rows with no medal, and there is no team
-                // de-duplication.
-                dict[result.Athlete].MedalsCount += 1;
+                // Only rows with a medal count, and there is no team de-duplication.
+                if (result.Medal.HasValue)
+                    dict[result.Athlete].MedalsCount += 1;
             }
 
 			return list;
@@ -357,10 +357,8 @@ namespace OlympicGames.DAL
             Athlete athlete = context.Athletes.SingleOrDefault(a => a.Id == athleteId);
 
             List<AthleteMedalInfo> info = new List<AthleteMedalInfo>();
-            foreach (Result result in context.Results.Where(r => r.Athlete == athleteId))
+            foreach (Result result in context.Results.Where(r => r.Athlete == athleteId && r.Medal.HasValue))
             {
-                // Rows with no medal are not filtered out, so a result without a MedalObject fails
-                // here.
                 AthleteMedalInfo item = new AthleteMedalInfo();
                 item.Country = athlete.CountryObject.Name;
                 string name = result.MedalObject.Name;
