@@ -13,15 +13,7 @@ namespace OlympicGames.DAL.Example
     {
         public static void Main()
         {
-            ConnectionStringSettings entry = ConfigurationManager.ConnectionStrings["OlympicsConnection"];
-            using (DbConnection connection = DbProviderFactories.GetFactory(entry.ProviderName).CreateConnection())
-            {
-                connection.ConnectionString = entry.ConnectionString;
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlympicGames.sql"));
-                command.ExecuteNonQuery();
-            }
+            CreateDatabase();
 
             IOlympicGamesUnitOfWork context = new OlympicGames();
             context.Add(new Country { Id = 1, Name = "Norway", Abbr = "NOR" });
@@ -58,6 +50,22 @@ namespace OlympicGames.DAL.Example
             Console.WriteLine("Top results in the marathon:");
             foreach (AthleteResult result in OlympicGamesDAL.GetTopResults(2))
                 Console.WriteLine("  {0}: {1}", result.Name, result.Result);
+        }
+
+        /// <summary>
+        /// Makes the tables of the database that "OlympicsConnection" names afresh.
+        /// </summary>
+        public static void CreateDatabase()
+        {
+            ConnectionStringSettings entry = ConfigurationManager.ConnectionStrings["OlympicsConnection"];
+            using (DbConnection connection = DbProviderFactories.GetFactory(entry.ProviderName).CreateConnection())
+            {
+                connection.ConnectionString = entry.ConnectionString;
+                connection.Open();
+                DbCommand command = connection.CreateCommand();
+                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlympicGames.sql"));
+                command.ExecuteNonQuery();
+            }
         }
     }
 }

@@ -1,10 +1,6 @@
 namespace OlympicGames.DAL.Tests
 {
-    using System;
     using System.Collections.Generic;
-    using System.Configuration;
-    using System.Data.Common;
-    using System.IO;
     using Xunit;
 
     [CollectionDefinition("Database")]
@@ -22,15 +18,7 @@ namespace OlympicGames.DAL.Tests
     {
         public Database()
         {
-            ConnectionStringSettings entry = ConfigurationManager.ConnectionStrings["OlympicsConnection"];
-            using (DbConnection connection = DbProviderFactories.GetFactory(entry.ProviderName).CreateConnection())
-            {
-                connection.ConnectionString = entry.ConnectionString;
-                connection.Open();
-                DbCommand command = connection.CreateCommand();
-                command.CommandText = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlympicGames.sql"));
-                command.ExecuteNonQuery();
-            }
+            Example.Program.CreateDatabase();
             IOlympicGamesUnitOfWork context = new OlympicGames();
             foreach (object item in Rows())
                 context.Add(item);
