@@ -55,6 +55,7 @@ namespace OlympicGames.DAL.Tests
             yield return Result(6, 3, 1, 22, 1, 1, "3:12.50");
             yield return Result(7, 4, 2, 31, 2, 3, "1:51.20");
             yield return Result(8, 5, 1, 21, 3, null, "n/a");
+            yield return Result(9, 3, 1, 21, 1, null, "");
         }
 
         private static Result Result(int id, int athlete, int game, int sport, int country, int? medal, string result)

@@ -26,7 +26,7 @@ namespace OlympicGames.DAL.Tests
             Assert.Equal(new[] { 2, 3 }, swimming.Athletes.Select(a => a.Id));
             Assert.Same(swimming, swimming.Sports[0].SportObject);
             Assert.Same(swimming, swimming.Athletes[0].SportObject);
-            Assert.Equal(new[] { 3, 4, 8 }, swimming.Sports[0].Results.Select(r => r.Id));
+            Assert.Equal(new[] { 3, 4, 8, 9 }, swimming.Sports[0].Results.Select(r => r.Id));
 
             Result result = swimming.Sports[0].Results[0];
             Assert.Equal("United States", result.CountryObject.Name);
