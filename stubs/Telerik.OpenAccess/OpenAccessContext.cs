@@ -82,9 +82,11 @@ namespace Telerik.OpenAccess
             {
                 ClassMap map = this.metadata.GetClass(change.Key.GetType());
                 Dictionary<object, object> rows = this.Rows(map);
-                rows.Remove(map.Key.Get(change.Key));
+                object key = map.Key.Get(change.Key);
                 if (change.Value)
-                    rows.Add(map.Key.Get(change.Key), change.Key);
+                    rows[key] = change.Key;
+                else
+                    rows.Remove(key);
                 this.objects[map] = rows;
             }
             this.changes.Clear();
