@@ -13,14 +13,12 @@ namespace OlympicGames.DAL
 {
 	public class OlympicGamesDAL
 	{
-		private static int GetUniqueMedalKey(Result result)
+		private static string GetUniqueMedalKey(Result result)
 		{
-			// The key is the decimal digits of game, country, event and medal joined in that
-			// order, so different tuples can give the same text (game 1 + country 23 and game 12 +
-			// country 3 both start "123"). A long concatenation throws OverflowException past int
-			// range. A result with no medal throws here, so callers filter on Medal.HasValue
-			// first.
-			return int.Parse((result.Game).ToString() + (result.Country).ToString() + (result.Event).ToString() + (result.Medal).Value.ToString());
+			// The key is game, country, event and medal joined in that order with a dash between
+			// them, so different tuples give different keys. A result with no medal throws here,
+			// so callers filter on Medal.HasValue first.
+			return (result.Game).ToString() + "-" + (result.Country).ToString() + "-" + (result.Event).ToString() + "-" + (result.Medal).Value.ToString();
 		}
 
 		public static List<PivotGridResultItem> GetResultData(HashSet<int> countryIds,
@@ -39,7 +37,7 @@ namespace OlympicGames.DAL
             {
                 sportList.Add(sport.Id, sport.Name);
             }
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             // An empty countryIds or sportIds set means no filter on that field. Sport filtering
             // uses the category, the parent sport, not the event itself.
             foreach (Result result in context.Results.Where(r => (countryIds.Contains(r.Country) || countryIds.Count == 0) && 
@@ -48,7 +46,7 @@ namespace OlympicGames.DAL
                                                                r.GameObject.Year >= startYear && r.GameObject.Year <= endYear &&
                                                                (r.GameObject.Name.Contains(gamesType.ToString()) || gamesType.Equals(GamesType.All))))
             {
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 // Team events store one result row per team member; the key makes each team medal
                 // count once.
                 if (uniqueMedals.Contains(medalKey))
@@ -78,10 +76,10 @@ namespace OlympicGames.DAL
 		{
 			OlympicGames context = new OlympicGames();
 			Dictionary<int, CountryItemData> data = new Dictionary<int, CountryItemData>();
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             foreach (Result result in context.Results.Where(r => r.Medal.HasValue ))
 			{
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 if (uniqueMedals.Contains(medalKey))
                 {
                     continue;
@@ -102,10 +100,10 @@ namespace OlympicGames.DAL
 		{
 			OlympicGames context = new OlympicGames();
 			Dictionary<int, CountryItemData> data = new Dictionary<int, CountryItemData>();
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             foreach (Result result in context.Results.Where(r => r.Medal.HasValue ))
             {
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 if (uniqueMedals.Contains(medalKey))
                 {
                     continue;
@@ -142,11 +140,11 @@ namespace OlympicGames.DAL
                 data.Columns.Add(col);
             }
 
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             SortedDictionary<int, Dictionary<string, int>> list = new SortedDictionary<int, Dictionary<string, int>>();
             foreach (Result result in context.Results.Where(r => r.GameObject.Year >= startYear && r.GameObject.Year <= endYear && countryIds.Contains(r.Country) && r.Medal.HasValue && (r.GameObject.Name.Contains(gamesType.ToString()) || gamesType.Equals(GamesType.All))))
             {
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 if (uniqueMedals.Contains(medalKey))
                 {
                     continue;
@@ -193,17 +191,16 @@ namespace OlympicGames.DAL
             {
                 sportList.Add(sport.Id, sport.Name);
             }
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             Dictionary<string, int> medalBySports = new Dictionary<string, int>();
-            // countryId defaults to 0, which matches only results stored with country 0. gameId 0
-            // means all games.
-            foreach (Result result in context.Results.Where(r => r.Country == countryId && r.Medal.HasValue))
+            // countryId 0 means all countries, and gameId 0 all games.
+            foreach (Result result in context.Results.Where(r => (countryId == 0 || r.Country == countryId) && r.Medal.HasValue))
             {
                 if (gameId > 0 && result.Game != gameId)
                 {
                     continue;
                 }
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 if (uniqueMedals.Contains(medalKey))
                 {
                     continue;
@@ -318,14 +315,14 @@ namespace OlympicGames.DAL
                 sportList.Add(sport.Id, sport.Name);
             }
 
-            HashSet<int> uniqueMedals = new HashSet<int>();
+            HashSet<string> uniqueMedals = new HashSet<string>();
             foreach (Result result in context.Results.Where(r => r.Country == coutryId && r.Medal.HasValue))
             {
                 if (gameId > 0 && result.Game != gameId)
                 {
                     continue;
                 }
-                int medalKey = GetUniqueMedalKey(result);
+                string medalKey = GetUniqueMedalKey(result);
                 // Duplicate keys are recorded before the sport filter, so a team medal is counted
                 // at most once.
                 if (!uniqueMedals.Contains(medalKey))

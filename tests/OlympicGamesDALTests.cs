@@ -35,8 +35,8 @@ namespace OlympicGames.DAL.Tests
         [Fact]
         public void SelectedCountiesByMedalCountsTheChosenCountries()
         {
-            List<CountryItemData> selected = OlympicGamesDAL.SelectedCountiesByMedal(new[] { 3, 2 });
-            Assert.Equal(new[] { "2 Germany 2", "3 Great Britain 1" }, selected.OrderBy(c => c.Id).Select(c => c.Id + " " + c.Name + " " + c.NumberOfMedals));
+            List<CountryItemData> selected = OlympicGamesDAL.SelectedCountiesByMedal(new[] { 3, 2, 4, 41 });
+            Assert.Equal(new[] { "2 Germany 2", "3 Great Britain 1", "4 Austria 1", "41 Switzerland 1" }, selected.OrderBy(c => c.Id).Select(c => c.Id + " " + c.Name + " " + c.NumberOfMedals));
         }
 
         [Fact]

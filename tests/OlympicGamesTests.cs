@@ -46,7 +46,7 @@ namespace OlympicGames.DAL.Tests
             IOlympicGamesUnitOfWork context = new OlympicGames();
             Country norway = context.GetObjectByKey<Country>(new ObjectKey(9));
             Assert.Equal("Norway", norway.Name);
-            Assert.Equal(4, context.GetAll<Country>().Count());
+            Assert.Equal(6, context.GetAll<Country>().Count());
 
             context.Delete(norway);
             context.ClearChanges();
@@ -55,7 +55,7 @@ namespace OlympicGames.DAL.Tests
 
             context.Delete(norway);
             context.SaveChanges();
-            Assert.Equal(3, context.GetAll<Country>().Count());
+            Assert.Equal(5, context.GetAll<Country>().Count());
             Assert.Throws<OpenAccessException>(() => new OlympicGames().GetObjectByKey<Country>(new ObjectKey(9)));
         }
     }
